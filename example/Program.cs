@@ -11,7 +11,7 @@ public static class Program {
 		var screen = Run(args);
 		Console.WriteLine("time scale: " + Time.timeScale);
 		var banner = AdmobCall.banner;
-		Console.WriteLine(banner == null ? "banner: none" : $"banner: {banner.adUnitId}, {banner.size}, {banner.position}, test devices: {string.Join(", ", banner.testDevices)}");
+		Console.WriteLine($"banner: {banner.adUnitId}, {banner.size}, {banner.position}, test devices: {string.Join(", ", banner.testDevices)}");
 		foreach (var (rect, image) in GUI.drawn)
 			Console.WriteLine($"button {image.name} at ({rect.x:0.##}, {rect.y:0.##}) sized {rect.width:0.##}x{rect.height:0.##}");
 		Console.WriteLine("scene loaded: " + (Application.loadedLevel ?? "none"));
