@@ -101,8 +101,6 @@ public class levelsecme : MonoBehaviour {
 	
 	public virtual void  OnGUI (){
 	
-		bool lvl = true;
-	
 		GUI.skin = skinGui;
 		
 		// When GUIEnabled is false nothing is drawn and no level can be opened, but the skin is
@@ -125,31 +123,31 @@ public class levelsecme : MonoBehaviour {
         }
 		// The && test runs after GUI.Button, so a locked button is still drawn and still reports
 		// the click, but the load is skipped.
-		if(GUI.Button(new  Rect(Screen.width*0.5f - Screen.width*0.1f,Screen.height*0.5f-Screen.height*0.34f, Screen.width*0.0945f, Screen.height*0.165f), gui2) && level[0]==lvl){Application.LoadLevel("level2");}
-		if(GUI.Button(new  Rect(Screen.width*0.5f,Screen.height*0.5f-Screen.height*0.34f, Screen.width*0.0945f, Screen.height*0.165f), gui3) && level[1]==lvl){Application.LoadLevel("level3");}
-		if(GUI.Button(new  Rect(Screen.width*0.5f + Screen.width*0.1f,Screen.height*0.5f-Screen.height*0.34f, Screen.width*0.0945f, Screen.height*0.165f), gui4) && level[2]==lvl){Application.LoadLevel("level4");}
-		if(GUI.Button(new  Rect(Screen.width*0.5f + Screen.width*0.2f,Screen.height*0.5f-Screen.height*0.34f, Screen.width*0.0945f, Screen.height*0.165f), gui5) && level[3]==lvl){Application.LoadLevel("level5");}
+		if(GUI.Button(new  Rect(Screen.width*0.5f - Screen.width*0.1f,Screen.height*0.5f-Screen.height*0.34f, Screen.width*0.0945f, Screen.height*0.165f), gui2) && level[0]){Application.LoadLevel("level2");}
+		if(GUI.Button(new  Rect(Screen.width*0.5f,Screen.height*0.5f-Screen.height*0.34f, Screen.width*0.0945f, Screen.height*0.165f), gui3) && level[1]){Application.LoadLevel("level3");}
+		if(GUI.Button(new  Rect(Screen.width*0.5f + Screen.width*0.1f,Screen.height*0.5f-Screen.height*0.34f, Screen.width*0.0945f, Screen.height*0.165f), gui4) && level[2]){Application.LoadLevel("level4");}
+		if(GUI.Button(new  Rect(Screen.width*0.5f + Screen.width*0.2f,Screen.height*0.5f-Screen.height*0.34f, Screen.width*0.0945f, Screen.height*0.165f), gui5) && level[3]){Application.LoadLevel("level5");}
 		
 		// Second row, levels 6 to 10, 0.17 screen-height below the first.
-		if(GUI.Button(new  Rect(Screen.width*0.5f - Screen.width*0.2f,Screen.height*0.5f-Screen.height*0.17f, Screen.width*0.0945f, Screen.height*0.165f), gui6) && level[4]==lvl){Application.LoadLevel("level6");}
-		if(GUI.Button(new  Rect(Screen.width*0.5f - Screen.width*0.1f,Screen.height*0.5f-Screen.height*0.17f, Screen.width*0.0945f, Screen.height*0.165f), gui7) && level[5]==lvl){Application.LoadLevel("level7");}
-		if(GUI.Button(new  Rect(Screen.width*0.5f,Screen.height*0.5f-Screen.height*0.17f, Screen.width*0.0945f, Screen.height*0.165f), gui8) && level[6]==lvl){Application.LoadLevel("level8");}
-		if(GUI.Button(new  Rect(Screen.width*0.5f + Screen.width*0.1f,Screen.height*0.5f-Screen.height*0.17f, Screen.width*0.0945f, Screen.height*0.165f), gui9) && level[7]==lvl){Application.LoadLevel("level9");}
-		if(GUI.Button(new  Rect(Screen.width*0.5f + Screen.width*0.2f,Screen.height*0.5f-Screen.height*0.17f, Screen.width*0.0945f, Screen.height*0.165f), gui10) && level[8]==lvl){Application.LoadLevel("level10");}
+		if(GUI.Button(new  Rect(Screen.width*0.5f - Screen.width*0.2f,Screen.height*0.5f-Screen.height*0.17f, Screen.width*0.0945f, Screen.height*0.165f), gui6) && level[4]){Application.LoadLevel("level6");}
+		if(GUI.Button(new  Rect(Screen.width*0.5f - Screen.width*0.1f,Screen.height*0.5f-Screen.height*0.17f, Screen.width*0.0945f, Screen.height*0.165f), gui7) && level[5]){Application.LoadLevel("level7");}
+		if(GUI.Button(new  Rect(Screen.width*0.5f,Screen.height*0.5f-Screen.height*0.17f, Screen.width*0.0945f, Screen.height*0.165f), gui8) && level[6]){Application.LoadLevel("level8");}
+		if(GUI.Button(new  Rect(Screen.width*0.5f + Screen.width*0.1f,Screen.height*0.5f-Screen.height*0.17f, Screen.width*0.0945f, Screen.height*0.165f), gui9) && level[7]){Application.LoadLevel("level9");}
+		if(GUI.Button(new  Rect(Screen.width*0.5f + Screen.width*0.2f,Screen.height*0.5f-Screen.height*0.17f, Screen.width*0.0945f, Screen.height*0.165f), gui10) && level[8]){Application.LoadLevel("level10");}
 
 		// Third row, levels 11 to 15, top edge at the vertical centre.
-		if(GUI.Button(new  Rect(Screen.width*0.5f - Screen.width*0.2f,Screen.height*0.5f, Screen.width*0.0945f, Screen.height*0.165f), gui11) && level[9]==lvl){Application.LoadLevel("level11");}
-		if(GUI.Button(new  Rect(Screen.width*0.5f - Screen.width*0.1f,Screen.height*0.5f, Screen.width*0.0945f, Screen.height*0.165f), gui12) && level[10]==lvl){Application.LoadLevel("level12");}
-		if(GUI.Button(new  Rect(Screen.width*0.5f,Screen.height*0.5f, Screen.width*0.0945f, Screen.height*0.165f), gui13) && level[11]==lvl){Application.LoadLevel("level13");}
-		if(GUI.Button(new  Rect(Screen.width*0.5f + Screen.width*0.1f,Screen.height*0.5f, Screen.width*0.0945f, Screen.height*0.165f), gui14) && level[12]==lvl){Application.LoadLevel("level14");}
-		if(GUI.Button(new  Rect(Screen.width*0.5f + Screen.width*0.2f,Screen.height*0.5f, Screen.width*0.0945f, Screen.height*0.165f), gui15) && level[13]==lvl){Application.LoadLevel("level15");}
+		if(GUI.Button(new  Rect(Screen.width*0.5f - Screen.width*0.2f,Screen.height*0.5f, Screen.width*0.0945f, Screen.height*0.165f), gui11) && level[9]){Application.LoadLevel("level11");}
+		if(GUI.Button(new  Rect(Screen.width*0.5f - Screen.width*0.1f,Screen.height*0.5f, Screen.width*0.0945f, Screen.height*0.165f), gui12) && level[10]){Application.LoadLevel("level12");}
+		if(GUI.Button(new  Rect(Screen.width*0.5f,Screen.height*0.5f, Screen.width*0.0945f, Screen.height*0.165f), gui13) && level[11]){Application.LoadLevel("level13");}
+		if(GUI.Button(new  Rect(Screen.width*0.5f + Screen.width*0.1f,Screen.height*0.5f, Screen.width*0.0945f, Screen.height*0.165f), gui14) && level[12]){Application.LoadLevel("level14");}
+		if(GUI.Button(new  Rect(Screen.width*0.5f + Screen.width*0.2f,Screen.height*0.5f, Screen.width*0.0945f, Screen.height*0.165f), gui15) && level[13]){Application.LoadLevel("level15");}
 		
 		// Fourth row, levels 16 to 20.
-		if(GUI.Button(new  Rect(Screen.width*0.5f - Screen.width*0.2f,Screen.height*0.5f+Screen.height*0.17f, Screen.width*0.0945f, Screen.height*0.165f), gui16) && level[14]==lvl){Application.LoadLevel("level16");}
-		if(GUI.Button(new  Rect(Screen.width*0.5f - Screen.width*0.1f,Screen.height*0.5f+Screen.height*0.17f, Screen.width*0.0945f, Screen.height*0.165f), gui17) && level[15]==lvl){Application.LoadLevel("level17");}
-		if(GUI.Button(new  Rect(Screen.width*0.5f,Screen.height*0.5f+Screen.height*0.17f, Screen.width*0.0945f, Screen.height*0.165f), gui18) && level[16]==lvl){Application.LoadLevel("level18");}
-		if(GUI.Button(new  Rect(Screen.width*0.5f + Screen.width*0.1f,Screen.height*0.5f+Screen.height*0.17f, Screen.width*0.0945f, Screen.height*0.165f), gui19) && level[17]==lvl){Application.LoadLevel("level19");}
-		if(GUI.Button(new  Rect(Screen.width*0.5f + Screen.width*0.2f,Screen.height*0.5f+Screen.height*0.17f, Screen.width*0.0945f, Screen.height*0.165f), gui20) && level[18]==lvl){Application.LoadLevel("level20");}
+		if(GUI.Button(new  Rect(Screen.width*0.5f - Screen.width*0.2f,Screen.height*0.5f+Screen.height*0.17f, Screen.width*0.0945f, Screen.height*0.165f), gui16) && level[14]){Application.LoadLevel("level16");}
+		if(GUI.Button(new  Rect(Screen.width*0.5f - Screen.width*0.1f,Screen.height*0.5f+Screen.height*0.17f, Screen.width*0.0945f, Screen.height*0.165f), gui17) && level[15]){Application.LoadLevel("level17");}
+		if(GUI.Button(new  Rect(Screen.width*0.5f,Screen.height*0.5f+Screen.height*0.17f, Screen.width*0.0945f, Screen.height*0.165f), gui18) && level[16]){Application.LoadLevel("level18");}
+		if(GUI.Button(new  Rect(Screen.width*0.5f + Screen.width*0.1f,Screen.height*0.5f+Screen.height*0.17f, Screen.width*0.0945f, Screen.height*0.165f), gui19) && level[17]){Application.LoadLevel("level19");}
+		if(GUI.Button(new  Rect(Screen.width*0.5f + Screen.width*0.2f,Screen.height*0.5f+Screen.height*0.17f, Screen.width*0.0945f, Screen.height*0.165f), gui20) && level[18]){Application.LoadLevel("level20");}
 
 		}
 		
