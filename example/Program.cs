@@ -8,7 +8,7 @@ using UnityEngine;
 public static class Program {
 
 	public static void Main (string[] args){
-		var screen = Run(args);
+		Run(args);
 		Console.WriteLine("time scale: " + Time.timeScale);
 		var banner = AdmobCall.banner;
 		Console.WriteLine($"banner: {banner.adUnitId}, {banner.size}, {banner.position}, test devices: {string.Join(", ", banner.testDevices)}");
